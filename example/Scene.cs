@@ -14,7 +14,7 @@ using UnityEngine;
 /// </summary>
 public class Scene
 {
-    public const float FrameLength = 1f / 30;
+    private const float FrameLength = 1f / 30;
 
     private static readonly Type[] Scripts =
     {
