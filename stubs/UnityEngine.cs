@@ -325,35 +325,20 @@ namespace UnityEngine
         public static Texture2D whiteTexture { get; } = new Texture2D();
     }
 
+    /// <summary>
+    /// There is no screen, so a colour and a place on it are taken and kept nowhere.
+    /// </summary>
     public struct Color
     {
-        public float r;
-        public float g;
-        public float b;
-        public float a;
-
         public Color(float r, float g, float b, float a)
         {
-            this.r = r;
-            this.g = g;
-            this.b = b;
-            this.a = a;
         }
     }
 
     public struct Rect
     {
-        public float x;
-        public float y;
-        public float width;
-        public float height;
-
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 
