@@ -16,13 +16,21 @@ public abstract class GameTest
     protected static bool[] Flags => FlagManager.Instance.flags;
 
     /// <summary>
-    /// Sets the flags given, as a saved game would have them, then runs the scene's first frame.
+    /// Every test starts from no saved values: PlayerPrefs.txt outlives a run.
+    /// </summary>
+    protected GameTest()
+    {
+        PlayerPrefs.DeleteAll();
+    }
+
+    /// <summary>
+    /// Saves the flags given, as Moves.Save writes them, then runs the scene's first frame, which reads them back.
     /// </summary>
     protected void Load(params int[] saved)
     {
         foreach (int flag in saved)
         {
-            Flags[flag] = true;
+            PlayerPrefs.SetInt(string.Format("flag{0:D3}", flag), 1);
         }
         Catch(scene.Load);
     }
@@ -76,7 +84,7 @@ public abstract class GameTest
         Assert.Equal(((float)x, (float)y, (float)z), (rotation.x, rotation.y, rotation.z));
     }
 
-    private static string Catch(Action action)
+    protected static string Catch(Action action)
     {
         TextWriter console = Console.Out;
         StringWriter printed = new StringWriter();

@@ -33,7 +33,6 @@ public class ProgressTests : GameTest
     [Fact]
     public void FirstEndingNeedsFlag144ThenSavesEveryFlagFadesAndLoads()
     {
-        PlayerPrefs.DeleteAll();
         Load();
         string said = Run("Moves.GameEnding1", "wait 4");
         Assert.DoesNotContain("scene ending1", said);
@@ -55,9 +54,25 @@ public class ProgressTests : GameTest
     }
 
     [Fact]
+    public void NextStartPicksUpTheGameSavedByTheFirstEnding()
+    {
+        Load();
+        Run("Moves.Item6get1", "ItemWaku.ITEM06waku", "Moves.Item6use1", "Moves.GameEnding1", "wait 3.2");
+
+        Scene next = new Scene();
+        Catch(next.Load);
+        Assert.False(next["Moves.ITEM6Key1"].activeSelf);
+        Assert.False(next["Moves.Jyomae2"].GetComponent<Rigidbody>().isKinematic);
+        Assert.False(Flags[16]);
+        next["Moves.Room8B"].SetActive(false);
+        Catch(() => next.Run("Moves.Item2use3kabe"));
+        Assert.True(Flags[146]);
+        Assert.True(next["Moves.Room8B"].activeSelf);
+    }
+
+    [Fact]
     public void SecondEndingLoadsWithoutAFlagOrASave()
     {
-        PlayerPrefs.DeleteAll();
         Load();
         Assert.Contains("scene ending2", Run("Moves.GameEnding2", "wait 3.1"));
         Assert.Equal(-1, PlayerPrefs.GetInt("flag000", -1));
