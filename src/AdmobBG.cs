@@ -47,7 +47,7 @@ public class AdmobBG : MonoBehaviour
 		string adUnitId = Android_Interstitial;
 		//AdMob IDを、アプリ毎に取得して設定する。「adUnitId」は変数名なので変更されても良い。
 		//ロード済みであれば、二重にインスタンスを作成しないように一旦destroyする。
-		if (is_close_interstitial)
+		if (interstitial != null)
 		{
 			interstitial.Destroy();
 		}

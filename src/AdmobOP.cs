@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public class AdmobOP : MonoBehaviour
 {
     /// <summary>
-    /// Destroyed when the interstitial is closed.
+    /// Destroyed when the interstitial is closed, or when it has not loaded in time.
     /// </summary>
     public GameObject nowload;
 	public string Android_Interstitial;
@@ -22,7 +22,7 @@ public class AdmobOP : MonoBehaviour
 	{
 		RequestInterstitial();
 		// Shows the ad 8 seconds after Awake, only if it has loaded by then. Otherwise nothing is
-		// shown.
+		// shown and the loading cover is removed.
 		Invoke("admobads", 8);
     }
     void admobads()
@@ -30,6 +30,10 @@ public class AdmobOP : MonoBehaviour
         if (interstitial.IsLoaded())
         {
             interstitial.Show();
+        }
+        else
+        {
+            Destroy(nowload);
         }
     }
 
@@ -56,12 +60,13 @@ public class AdmobOP : MonoBehaviour
     }
 
     /// <summary>
-    /// Marks that the next RequestInterstitial must destroy this ad before creating another one,
-    /// and removes the loading cover.
+    /// Destroys this ad, as no later request replaces it, marks it closed, and removes the loading
+    /// cover.
     /// </summary>
     void HandleAdClosed(object sender, EventArgs e)
     {
         //インタースティシャルが閉じられた時
+        interstitial.Destroy();
         is_close_interstitial = true;
         Destroy(nowload);
     }

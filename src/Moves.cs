@@ -245,6 +245,7 @@ public class Moves : MonoBehaviour {
 		if (SingletonMonoBehaviour<FlagManager> .Instance.flags[108]) 
 		{
 			Binwari3.SetActive (true);
+			ITEM3Candle.SetActive (!SingletonMonoBehaviour<FlagManager> .Instance.flags[83]);
 		}
 		if (SingletonMonoBehaviour<FlagManager> .Instance.flags[109]) 
 		{
@@ -267,6 +268,7 @@ public class Moves : MonoBehaviour {
 		if (SingletonMonoBehaviour<FlagManager> .Instance.flags[124]) 
 		{
 			KabinwariR.SetActive (true);
+			ITEM5Supana.SetActive (true);
 		}
 		if (SingletonMonoBehaviour<FlagManager> .Instance.flags[87]) 
 		{
@@ -294,6 +296,7 @@ public class Moves : MonoBehaviour {
 		{
 			Jyomae1.isKinematic = false;
 			Jyomae1buhin.isKinematic = false;
+			Room5doorColl.SetActive (true);
 		}
 		if (SingletonMonoBehaviour<FlagManager> .Instance.flags[144]) 
 		{

@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads plug-in (AdMob): no ad is fetched or shown; each call prints one line for
 // what a player would see.
 using System;
+using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
@@ -82,9 +83,12 @@ namespace GoogleMobileAds.Api
 
         public event EventHandler<EventArgs> OnAdClosed;
 
+        /// <summary>
+        /// An interstitial loads only while the phone is online.
+        /// </summary>
         public void LoadAd(AdRequest request)
         {
-            loaded = true;
+            loaded = Application.internetReachability != NetworkReachability.NotReachable;
         }
 
         public bool IsLoaded()
@@ -104,6 +108,7 @@ namespace GoogleMobileAds.Api
         public void Destroy()
         {
             loaded = false;
+            Console.WriteLine("ad: interstitial removed");
         }
     }
 }

@@ -6,8 +6,9 @@ public class ProgressTests : GameTest
     [Fact]
     public void StartRebuildsTheRoomFromTheSavedFlags()
     {
-        Hide("Moves.Binwari3", "Moves.Fire5Candle", "Moves.Fire2", "Moves.Room3Lever", "Moves.KabinwariR", "Moves.Hakowari1", "Moves.Kabewari");
-        Load(78, 83, 100, 103, 104, 114, 117, 121, 122, 124, 125, 126, 127, 140, 142);
+        Hide("Moves.Binwari3", "Moves.Fire5Candle", "Moves.Fire2", "Moves.Room3Lever", "Moves.KabinwariR", "Moves.ITEM5Supana",
+            "Moves.Hakowari1", "Moves.Kabewari", "Moves.Room5doorColl");
+        Load(78, 83, 100, 103, 104, 108, 114, 117, 121, 122, 124, 125, 126, 127, 140, 142);
         Assert.False(Flags[100]);
         Assert.False(Active("Moves.ITEM1Key1"));
         Assert.False(Active("Moves.ITEM3Candle"));
@@ -18,9 +19,11 @@ public class ProgressTests : GameTest
         Assert.True(Active("Moves.Fire2"));
         Assert.True(Active("Moves.Room3Lever"));
         Assert.True(Active("Moves.KabinwariR"));
+        Assert.True(Active("Moves.ITEM5Supana"));
         Assert.True(Active("Moves.Hakowari1"));
         Assert.True(Active("Moves.Kabewari"));
         Assert.False(Kinematic("Moves.Jyomae1"));
+        Assert.True(Active("Moves.Room5doorColl"));
         Assert.False(Kinematic("Moves.ItaWood1"));
         Assert.False(Kinematic("Moves.Boru2_1"));
         Assert.True(Kinematic("Moves.ItaWood2"));
@@ -28,6 +31,15 @@ public class ProgressTests : GameTest
         Run("wait 1");
         AssertAt("Moves.Room4taruR", -5.785, 0, 11.96);
         AssertAt("Moves.Hondana1", 2.291, 0, 12.344);
+    }
+
+    [Fact]
+    public void StartShowsTheCandleOfTheBrokenVaseUntilItIsTaken()
+    {
+        Hide("Moves.Binwari3", "Moves.ITEM3Candle");
+        Load(108);
+        Assert.True(Active("Moves.Binwari3"));
+        Assert.True(Active("Moves.ITEM3Candle"));
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class ScreenTests : GameTest
@@ -66,17 +67,27 @@ public class ScreenTests : GameTest
     }
 
     [Fact]
+    public void OpeningInterstitialThatNeverLoadedStillRemovesTheLoadingCover()
+    {
+        Application.internetReachability = NetworkReachability.NotReachable;
+        Load();
+        string said = Run("wait 8.1");
+        Assert.DoesNotContain("interstitial shown", said);
+        Assert.True(scene["AdmobOP.nowload"] == null);
+    }
+
+    [Fact]
     public void ResumeShowsAnInterstitialUnlessARewardedVideoPlayed()
     {
         Load();
-        Run("pause", "resume");
+        Assert.Contains("ad: interstitial removed", Run("pause", "resume"));
         Assert.False(Active("AdmobBG.Load1"));
         Assert.False(Flags[150]);
 
         Run("AdUnityMaio.MoviePlay");
         Assert.True(Flags[150]);
         scene["AdmobBG.Load1"].SetActive(true);
-        Run("pause", "resume");
+        Assert.Contains("ad: interstitial removed", Run("pause", "resume"));
         Assert.True(Active("AdmobBG.Load1"));
         Assert.False(Flags[150]);
     }
