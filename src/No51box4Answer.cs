@@ -29,9 +29,9 @@ public class No51box4Answer : MonoBehaviour {
 	void Start () {
         // Dial values start at 0 on each load, but the sprites are not reset here, so the scene
         // has to show face 0 at first.
-        buttonNumber[(int)NUMBER0] = NUMBER0;
-        buttonNumber[(int)NUMBER1] = NUMBER0;
-        buttonNumber[(int)NUMBER2] = NUMBER0;
+        buttonNumber[NUMBER0] = NUMBER0;
+        buttonNumber[NUMBER1] = NUMBER0;
+        buttonNumber[NUMBER2] = NUMBER0;
 
         // When NUM141 was set earlier, the box is opened at once on entry.
         if(FlagManager.Instance.flags[(int)GlobalConstParameter.Flag.NUM141] )
@@ -103,12 +103,12 @@ public class No51box4Answer : MonoBehaviour {
             iTween.MoveTo(BoxOpen, iTween.Hash("x", -4.4407, "y", 0.961, "z", 16.586, "time", 1));
             // With a time of 0 the button drops at once; on a wrong answer it drops over one
             // second.
-            iTween.MoveTo(button1, iTween.Hash("y", (1.095), "time", 0));
+            iTween.MoveTo(button1, iTween.Hash("y", 1.095, "time", 0));
         }
         else
         {
             AudioManager.Instance.PlaySE((int)GlobalConstParameter.AudioName.OBJECT5);
-            iTween.MoveTo(button1, iTween.Hash("y", (1.095), "time", 1));
+            iTween.MoveTo(button1, iTween.Hash("y", 1.095, "time", 1));
         }
     }
 
@@ -116,6 +116,6 @@ public class No51box4Answer : MonoBehaviour {
     public void ButtonUP()
     {
         // Brings the answer button back up from 1.095 to 1.1008.
-        iTween.MoveTo(button1, iTween.Hash("y", (1.1008), "time", 1));
+        iTween.MoveTo(button1, iTween.Hash("y", 1.1008, "time", 1));
     }
 }

@@ -21,10 +21,10 @@ public class No51box5Answer : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        buttonNumber[(int)NUMBER0] = NUMBER0;
-        buttonNumber[(int)NUMBER1] = NUMBER0;
-        buttonNumber[(int)NUMBER2] = NUMBER0;
-        buttonNumber[(int)NUMBER3] = NUMBER0;
+        buttonNumber[NUMBER0] = NUMBER0;
+        buttonNumber[NUMBER1] = NUMBER0;
+        buttonNumber[NUMBER2] = NUMBER0;
+        buttonNumber[NUMBER3] = NUMBER0;
 
         // When NUM143 was set earlier, the box is opened at once on entry.
         if (FlagManager.Instance.flags[(int)GlobalConstParameter.Flag.NUM143])
@@ -103,18 +103,18 @@ public class No51box5Answer : MonoBehaviour {
             iTween.MoveTo(BoxOpen, iTween.Hash("x", 19.181, "y", 0.961, "z", 13.77816, "time", 1));
             // With a time of 0 the button drops at once; on a wrong answer it drops over one
             // second.
-            iTween.MoveTo(button1, iTween.Hash("y", (1.095), "time", 0));
+            iTween.MoveTo(button1, iTween.Hash("y", 1.095, "time", 0));
         }
         else
         {
             AudioManager.Instance.PlaySE((int)GlobalConstParameter.AudioName.OBJECT5);
-            iTween.MoveTo(button1, iTween.Hash("y", (1.095), "time", 1));
+            iTween.MoveTo(button1, iTween.Hash("y", 1.095, "time", 1));
         }
     }
 
     //ボタン戻し
     public void ButtonUP()
     {
-        iTween.MoveTo(button1, iTween.Hash("y", (1.1008), "time", 1));
+        iTween.MoveTo(button1, iTween.Hash("y", 1.1008, "time", 1));
     }
 }
